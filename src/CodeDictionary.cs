@@ -150,9 +150,9 @@ namespace CW
             int index = content.IndexOf("-->") + 3;
             String comment = content.Substring(0, index);
             content = content.Replace(comment, "");
-            // Drops three characters from each end of the comment and keeps the rest as the
+            // Drops the "<!--" before and the "-->" after the comment and keeps the rest as the
             // version text.
-            comment = comment.Substring(3, comment.Length - 6);
+            comment = comment.Substring(4, comment.Length - 7);
             CodeVersion = comment;
 
             // Spaces must be gone before parsing, because any space left inside a record would
