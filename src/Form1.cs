@@ -237,7 +237,8 @@ namespace CW
                 //--判断是否是最后一个字符
                 if (i == txCharArray.Length - 1)
                 {
-                    nextWaitTime =0;
+                    //留1t再结束：timerTX在最后一拍里会立即放开DTR，否则最后一个嘀或嗒少发1t
+                    nextWaitTime = 1;
                 }
                 else
                 {

@@ -1,0 +1,14 @@
+#!/bin/sh
+# Builds the program and its tests and runs them under Xvfb, with the stand-ins from stubs/:
+# the serial port (start.sh) and, for the update test alone, the update server.
+cd "$(dirname "$0")/.." || exit 1
+dotnet build tests -c Release -v q -nologo || exit 1
+exe=tests/bin/Release/net48/CW.Tests.exe
+export CW_DTR_LOG="$(mktemp)"
+python3 stubs/update_server.py 8931 &
+server=$!
+xvfb-run -a stubs/start.sh sh -c "http_proxy= timeout 300 mono $exe && http_proxy=http://127.0.0.1:8931 timeout 120 mono $exe Update"
+status=$?
+kill $server
+rm -f "$CW_DTR_LOG"
+exit $status
