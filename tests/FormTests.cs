@@ -114,6 +114,7 @@ namespace CW.Tests
             buttonTXSend.PerformClick();
             Assert.Contains("错误:输入框内红色字符在电码表中查不到，请更换其他相关词语！", FormDriver.Dialogs);
             Assert.IsFalse(timerTX.Enabled);
+            // Mono reads the colour of the last character as its neighbour's, so B is not read.
             Assert.AreEqual(new[] { false, true, false, true }, new[] { isRed(0), isRed(1), isRed(2), isRed(3) });
         }
 
