@@ -69,15 +69,15 @@ namespace CW
             int[] semicolon = { 1, 0, 1, 0, 1, 0 };
             int[] question = { 0, 0, 1, 1, 0, 0 };
             int[] equal = { 1, 0, 0, 0, 1 };
-            int[] apostrophe = { 1, 0, 0, 0, 1 };
+            int[] apostrophe = { 0, 1, 1, 1, 1, 0 };
             int[] slash = { 1, 0, 0, 1, 0 };
-            int[] exclamationmark = { 1, 0, 0, 1, 0 };
-            int[] dash = { 0, 0, 1, 1, 0, 1 };
+            int[] exclamationmark = { 1, 0, 1, 0, 1, 1 };
+            int[] dash = { 1, 0, 0, 0, 0, 1 };
             int[] quotes = { 0, 1, 0, 0, 1, 0 };
             int[] parenthesisleft = { 1, 0, 1, 1, 0 };
             int[] parenthesisright = { 1, 0, 1, 1, 0, 1 };
             int[] dollar = { 0, 0, 0, 1, 0, 0, 1 };
-            int[] and = { 0, 0, 0, 0 };
+            int[] and = { 0, 1, 0, 0, 0 };
             int[] at = { 0, 1, 1, 0, 1, 0 };
 
             // Add throws on an existing key, and these dictionaries are static, so this method can
@@ -189,7 +189,7 @@ namespace CW
             StringBuilder content = new StringBuilder();
             // FileMode.Open throws if the file is not beside the program, so the Chinese table and
             // the version are only set when it exists.
-            using (FileStream fileStream = new FileStream(@file, FileMode.Open))
+            using (FileStream fileStream = new FileStream(@file, FileMode.Open, FileAccess.Read))
             {
                 // The file is read as UTF-8, so the Chinese characters must be saved in that
                 // encoding.

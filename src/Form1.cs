@@ -103,7 +103,7 @@ namespace CW
                     MessageBox.Show("请先打开端口！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                String txText = richTextBoxTXText.Text.Trim();
+                String txText = richTextBoxTXText.Text.TrimEnd();
 
                 if ("".Equals(txText))
                 {
@@ -467,7 +467,10 @@ namespace CW
                 Point point2 = new Point(currCharCodeIndex*5 + 5, labelTXCode.Height / 2);
 
                 //绘图
-                g.DrawLine(new Pen(Color.Red, 4f), point1, point2);
+                using (Pen pen = new Pen(Color.Red, 4f))
+                {
+                    g.DrawLine(pen, point1, point2);
+                }
             }
 
             serialPortTx.DtrEnable = codes[txCodeIndex];
@@ -504,7 +507,10 @@ namespace CW
             Point point1 = new Point(0, labelTXCode.Height / 2);
             Point point2 = new Point(labelTXCode.Width, labelTXCode.Height / 2);
 
-            g.DrawLine(new Pen(Color.White, labelTXCode.Height), point1, point2);
+            using (Pen pen = new Pen(Color.White, labelTXCode.Height))
+            {
+                g.DrawLine(pen, point1, point2);
+            }
 
         }
 
@@ -524,11 +530,13 @@ namespace CW
             try
             {
 
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.updates.example/softwaredata/ham/autocw/data.html");
-                HttpWebResponse result = (HttpWebResponse)request.GetResponse();
-                StreamReader sr = new StreamReader(result.GetResponseStream(), Encoding.GetEncoding("GB2312"));
-                String streamString = sr.ReadToEnd();
-                result.Close();
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://www.updates.example/softwaredata/ham/autocw/data.html");
+                String streamString;
+                using (HttpWebResponse result = (HttpWebResponse)request.GetResponse())
+                using (StreamReader sr = new StreamReader(result.GetResponseStream(), Encoding.GetEncoding("GB2312")))
+                {
+                    streamString = sr.ReadToEnd();
+                }
 
 
                 String startFlag = "<state>";
@@ -560,6 +568,7 @@ namespace CW
                 {
                     tabControlMain.Location = new Point(tabControlMain.Location.X, tabControlMain.Location.Y + bannerHeight - this.bannerHeight);
                     this.Height = this.Height + bannerHeight - this.bannerHeight;
+                    this.bannerHeight = bannerHeight;
                 }
                 
                 
