@@ -5,10 +5,9 @@
 # always refuses. At start it makes a self-signed certificate for www.updates.example with openssl
 # and puts it in $HOME's Mono trust store, so start the program with the same HOME.
 # Usage: update_server.py PORT, then start the program with http_proxy=http://127.0.0.1:PORT
-import http.server, os, ssl, subprocess, sys, tempfile
+import http.server, os, shutil, ssl, subprocess, sys, tempfile
 
-here = os.path.dirname(os.path.abspath(__file__))
-page = open(os.path.join(here, "data.html"), encoding="utf-8").read().encode("gb2312")
+page = open(os.path.join(os.path.dirname(os.path.abspath(__file__)), "data.html"), encoding="utf-8").read().encode("gb2312")
 
 folder = tempfile.mkdtemp()
 cert, key = os.path.join(folder, "cert.pem"), os.path.join(folder, "key.pem")
@@ -17,8 +16,7 @@ subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-da
 trust = os.path.join(os.path.expanduser("~"), ".config", ".mono", "new-certs", "Trust")
 os.makedirs(trust, exist_ok=True)
 name = subprocess.run(["openssl", "x509", "-hash", "-noout", "-in", cert], check=True, capture_output=True, text=True).stdout.strip()
-with open(cert) as source, open(os.path.join(trust, name + ".0"), "w") as target:
-    target.write(source.read())
+shutil.copy(cert, os.path.join(trust, name + ".0"))
 context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
 context.load_cert_chain(cert, key)
 
