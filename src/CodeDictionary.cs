@@ -24,9 +24,9 @@ namespace CW
         private static readonly String file = System.Windows.Forms.Application.StartupPath + "\\KeyCode.ini";
 
         //字符与摩斯密码之间的转化
-        public static void setCodeDictionayg()
+        public static void setCodeDictionary()
         {
-            //set enDictionygs
+            //set EnDictionary
             int[] zero = { 1, 1, 1, 1, 1 };//0
             int[] one = { 0, 1, 1, 1, 1 };//1
             int[] two = { 0, 0, 1, 1, 1 };//2
@@ -135,12 +135,12 @@ namespace CW
             EnDictionary.Add("&", and);
             EnDictionary.Add("@", at);
 
-            //set cnDictionygs
-            setCnCodeDictionayg();
+            //set CnDictionary
+            setCnCodeDictionary();
         }
 
         //设置汉字编码字典
-        private static void setCnCodeDictionayg()
+        private static void setCnCodeDictionary()
         {
             //读取编码文件中的编码数据
             string content = readCode();

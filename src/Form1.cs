@@ -63,7 +63,7 @@ namespace CW
 
             labelTXChar.Text = "";
 
-            CodeDictionary.setCodeDictionayg();
+            CodeDictionary.setCodeDictionary();
 
             this.Text = "CW自动发报系统 V1.00   电码表版本:" + CodeDictionary.CodeVersion;
             richTextBoxTXText.Font = regularlFont;
