@@ -13,8 +13,8 @@ namespace CW
     public partial class Form1 : Form
     {
 
-        private Font regularlFont = new Font("Tahoma", 16, FontStyle.Regular);
-        private Color regularlFontColor = Color.Black;
+        private Font regularFont = new Font("Tahoma", 16, FontStyle.Regular);
+        private Color regularFontColor = Color.Black;
 
         private Font currentFont = new Font("Tahoma", 16, FontStyle.Underline);
         private Color currentFontColor = Color.Brown;
@@ -66,8 +66,8 @@ namespace CW
             CodeDictionary.setCodeDictionary();
 
             this.Text = "CW自动发报系统 V1.00   电码表版本:" + CodeDictionary.CodeVersion;
-            richTextBoxTXText.Font = regularlFont;
-            richTextBoxTXText.ForeColor = regularlFontColor;
+            richTextBoxTXText.Font = regularFont;
+            richTextBoxTXText.ForeColor = regularFontColor;
 
             //获得端口号列表
             String[] ports = SerialPort.GetPortNames();
@@ -123,7 +123,7 @@ namespace CW
 
 
                 richTextBoxTXText.Select(0, txText.Length);
-                richTextBoxTXText.SelectionColor = regularlFontColor;
+                richTextBoxTXText.SelectionColor = regularFontColor;
 
                 txCharArray = txText.ToCharArray();
 
@@ -162,8 +162,8 @@ namespace CW
                 serialPortTx.DtrEnable = false;
 
                 richTextBoxTXText.Select(0, txCharIndex);
-                richTextBoxTXText.SelectionColor = regularlFontColor;
-                richTextBoxTXText.SelectionFont = regularlFont;
+                richTextBoxTXText.SelectionColor = regularFontColor;
+                richTextBoxTXText.SelectionFont = regularFont;
 
 
                 clearCodeDraw();
@@ -450,7 +450,7 @@ namespace CW
 
                 richTextBoxTXText.Select(0, txCharIndex);
                 richTextBoxTXText.SelectionColor = alreadyFontColor;
-                richTextBoxTXText.SelectionFont = regularlFont;
+                richTextBoxTXText.SelectionFont = regularFont;
 
                 currCharCodeCount = showDictionary[txCodeIndex];
                 currCharCodeIndex = 0;
@@ -485,7 +485,7 @@ namespace CW
 
                 richTextBoxTXText.Select(0, txCharIndex);
                 richTextBoxTXText.SelectionColor = alreadyFontColor;
-                richTextBoxTXText.SelectionFont = regularlFont;
+                richTextBoxTXText.SelectionFont = regularFont;
 
                 clearCodeDraw();
 
