@@ -53,7 +53,7 @@ namespace CW
             this.richTextBoxTXText = new System.Windows.Forms.RichTextBox();
             this.comboBoxTXSpeed = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.tabPageRX = new System.Windows.Forms.TabPage();
+            this.tabPageManual = new System.Windows.Forms.TabPage();
             this.webBrowserManual = new System.Windows.Forms.WebBrowser();
             this.serialPortTx = new System.IO.Ports.SerialPort(this.components);
             this.timerTX = new System.Windows.Forms.Timer(this.components);
@@ -61,7 +61,7 @@ namespace CW
             this.timerUpdateData = new System.Windows.Forms.Timer(this.components);
             this.tabControlMain.SuspendLayout();
             this.tabPageTX.SuspendLayout();
-            this.tabPageRX.SuspendLayout();
+            this.tabPageManual.SuspendLayout();
             this.SuspendLayout();
             //
             // tabControlMain
@@ -70,7 +70,7 @@ namespace CW
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControlMain.Controls.Add(this.tabPageTX);
-            this.tabControlMain.Controls.Add(this.tabPageRX);
+            this.tabControlMain.Controls.Add(this.tabPageManual);
             this.tabControlMain.Location = new System.Drawing.Point(5, 35);
             this.tabControlMain.Name = "tabControlMain";
             this.tabControlMain.SelectedIndex = 0;
@@ -362,16 +362,16 @@ namespace CW
             this.label1.TabIndex = 0;
             this.label1.Text = "发报速度：1t=";
             //
-            // tabPageRX
+            // tabPageManual
             //
-            this.tabPageRX.Controls.Add(this.webBrowserManual);
-            this.tabPageRX.Location = new System.Drawing.Point(4, 21);
-            this.tabPageRX.Name = "tabPageRX";
-            this.tabPageRX.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageRX.Size = new System.Drawing.Size(742, 389);
-            this.tabPageRX.TabIndex = 1;
-            this.tabPageRX.Text = "使用说明";
-            this.tabPageRX.UseVisualStyleBackColor = true;
+            this.tabPageManual.Controls.Add(this.webBrowserManual);
+            this.tabPageManual.Location = new System.Drawing.Point(4, 21);
+            this.tabPageManual.Name = "tabPageManual";
+            this.tabPageManual.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageManual.Size = new System.Drawing.Size(742, 389);
+            this.tabPageManual.TabIndex = 1;
+            this.tabPageManual.Text = "使用说明";
+            this.tabPageManual.UseVisualStyleBackColor = true;
             //
             // webBrowserManual
             //
@@ -420,7 +420,7 @@ namespace CW
             this.tabControlMain.ResumeLayout(false);
             this.tabPageTX.ResumeLayout(false);
             this.tabPageTX.PerformLayout();
-            this.tabPageRX.ResumeLayout(false);
+            this.tabPageManual.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -429,7 +429,7 @@ namespace CW
 
         private System.Windows.Forms.TabControl tabControlMain;
         private System.Windows.Forms.TabPage tabPageTX;
-        private System.Windows.Forms.TabPage tabPageRX;
+        private System.Windows.Forms.TabPage tabPageManual;
         private System.Windows.Forms.ComboBox comboBoxTXSpeed;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

@@ -37,7 +37,7 @@ namespace CW.Tests
         {
             Assert.IsTrue(FormDriver.Form.Visible);
             Assert.AreEqual("CW自动发报系统 V1.00   电码表版本:Unihan 15.0", FormDriver.Form.Text);
-            Assert.AreEqual(new[] { "自动发送", "使用说明" }, new[] { FormDriver.get<TabPage>("tabPageTX").Text, FormDriver.get<TabPage>("tabPageRX").Text });
+            Assert.AreEqual(new[] { "自动发送", "使用说明" }, new[] { FormDriver.get<TabPage>("tabPageTX").Text, FormDriver.get<TabPage>("tabPageManual").Text });
             Assert.AreEqual(new[] { 0, 1 }, CodeDictionary.EnDictionary["A"]);
             Assert.AreEqual(new[] { 0, 1, 1, 1, 1, 0 }, CodeDictionary.EnDictionary["'"]);
             Assert.AreEqual(new[] { 1, 0, 1, 0, 1, 1 }, CodeDictionary.EnDictionary["!"]);
