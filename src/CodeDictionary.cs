@@ -168,12 +168,12 @@ namespace CW
             while (content.Length > 4)
             {
                 string[] codes = new string[4];
-                string tmp = content.Substring(0, 5);
-                content = content.Replace(tmp, "");
-                string key = tmp.Substring(0, 1);
+                string record = content.Substring(0, 5);
+                content = content.Replace(record, "");
+                string key = record.Substring(0, 1);
                 for (int j = 1; j < 5; j++)
                 {
-                    codes[j - 1] = tmp.Substring(j, 1);
+                    codes[j - 1] = record.Substring(j, 1);
                 }
 
                 // Dictionary.Add throws on a key that is already present, so a character listed
@@ -189,7 +189,7 @@ namespace CW
             StringBuilder content = new StringBuilder();
             // FileMode.Open throws if the file is not beside the program, so the Chinese table and
             // the version are only set when it exists.
-            using (FileStream fileStream = new FileStream(@file, FileMode.Open, FileAccess.Read))
+            using (FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read))
             {
                 // The file is read as UTF-8, so the Chinese characters must be saved in that
                 // encoding.

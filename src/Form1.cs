@@ -242,23 +242,23 @@ namespace CW
                 }
                 else
                 {
-                    int i_nextWaitTime = 0;
+                    int nextCharWaitTime = 0;
                     String nextCharString = txCharArray[i + 1].ToString().ToUpper();
                     if (" ".Equals(nextCharString))
                     {
-                        i_nextWaitTime = 0;
+                        nextCharWaitTime = 0;
                     }
                     else if (CodeDictionary.EnDictionary.ContainsKey(nextCharString))
                     {
-                        i_nextWaitTime = txCharSpeed;
+                        nextCharWaitTime = txCharSpeed;
 
                     }
                     else
                     {
-                        i_nextWaitTime = txWordSpeed;
+                        nextCharWaitTime = txWordSpeed;
                     }
 
-                    nextWaitTime = i_nextWaitTime > nextWaitTime ? i_nextWaitTime : nextWaitTime;
+                    nextWaitTime = nextCharWaitTime > nextWaitTime ? nextCharWaitTime : nextWaitTime;
                 }
                     
                 
